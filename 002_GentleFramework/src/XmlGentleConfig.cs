@@ -53,7 +53,8 @@ namespace Gentle.Framework
 		{
 			get { 
                 // A missing element or attribute yields an empty string, never null.
-                return DefaultProvider!= null &&DefaultProvider.Attributes[connectionString]!=null?DefaultProvider.Attributes[connectionString].Value:String.Empty;
+                string value = DefaultProvider!= null &&DefaultProvider.Attributes[connectionString]!=null?DefaultProvider.Attributes[connectionString].Value:String.Empty;
+                return IsEncrypted ? new EncryptProvider().Decrypt(value, EncryptProvider.EKEY) : value;
             }
 		}
 
@@ -89,7 +90,7 @@ namespace Gentle.Framework
             {
                 // The connectionString attribute must already exist; unlike the flag it is never
                 // created here, and a missing one throws.
-                DefaultProvider.Attributes[connectionString].Value = value;
+                DefaultProvider.Attributes[connectionString].Value = isEncrypt ? new EncryptProvider().Encrypt(value, EncryptProvider.EKEY) : value;
                 if (isEncrypt)
                 {
                     if (DefaultProvider.Attributes[enctyped] == null)
