@@ -13,7 +13,7 @@ namespace Gentle.Framework
 		public const string EKEY = "<encryption-key>";
 		private SymmetricAlgorithm _encryptProvider;
 
-		#region Consturctor
+		#region Constructor
 
 		public EncryptProvider()
 		{
@@ -78,16 +78,16 @@ namespace Gentle.Framework
 			long m = value%3;
 			if(m <= 2 && m >= 0)
 			{
-				switch((int)m)
+				switch(m)
 				{
 					case 0:
-						r = (char)('0' + (ushort)(value%10));
+						r = (char)('0' + value%10);
 						break;
 					case 1:
-						r = (char)('a' + (ushort)(value%26));
+						r = (char)('a' + value%26);
 						break;
 					case 2:
-						r = (char)('A' + (ushort)(value%26));
+						r = (char)('A' + value%26);
 						break;
 				}
 			}
@@ -116,8 +116,7 @@ namespace Gentle.Framework
 			// gives truncated ciphertext.
 			csStream.FlushFinalBlock();
 			msStream.Close();
-			byte [] encryptData = msStream.ToArray();
-			return Convert.ToBase64String(encryptData);
+			return Convert.ToBase64String(msStream.ToArray());
 		}
 
         /// <summary>
